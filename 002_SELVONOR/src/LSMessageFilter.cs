@@ -1,0 +1,52 @@
+using System;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+
+using System.Runtime.InteropServices;
+
+#pragma warning disable 168
+#pragma warning disable 618
+
+
+public class LSMessageFilter : IMessageFilter, IDisposable
+{
+	private SELVONOR.GUIDlgCryptAby FOwner;
+
+	private unsafe TLSStringList* m_pDropStringList;
+
+	private unsafe TLSOwner* m_pLSOwner;
+
+	private unsafe void ReleaseNativeResources()
+	{
+
+		if (m_pDropStringList != null)
+			Module1.sop(m_pDropStringList);
+		// Nulling after release lets repeated Dispose calls skip the native free instead of
+		// freeing twice.
+		m_pDropStringList = null;
+
+		if (m_pLSOwner != null)
+			Module1.smj(m_pLSOwner);
+		m_pLSOwner = null;
+
+
+	}
+
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			// Native pointers are freed only when disposing is true.
+			ReleaseNativeResources();
+		}
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+
+
+
+}
