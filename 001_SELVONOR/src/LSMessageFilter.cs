@@ -4,6 +4,21 @@ public partial class LSMessageFilter : System.Windows.Forms.IMessageFilter, Syst
   private SELVONOR.GUIDlgCryptAby FOwner;
   private unsafe TLSStringList* m_pDropStringList;
   private unsafe TLSOwner* m_pLSOwner;
+  public unsafe LSMessageFilter(TLSOwner* pLSOwner, SELVONOR.GUIDlgCryptAby aOwner, TLSStringList* pDropStringList) {
+    m_pLSOwner = pLSOwner;
+    if (m_pLSOwner != null) {
+      Module1.rfe(m_pLSOwner);
+    }
+    FOwner = aOwner;
+    m_pDropStringList = pDropStringList;
+  }
+  public virtual bool PreFilterMessage(ref Message m) {
+    if (m.Msg == 2035) {
+      FOwner.DoShowNormal();
+      return true;
+    }
+    return false;
+  }
   private unsafe void ReleaseNative() {
     if (m_pDropStringList != null) {
       Module1.rib(m_pDropStringList);

@@ -16,6 +16,25 @@ public class LSMessageFilter : IMessageFilter, IDisposable
 
 	private unsafe TLSOwner* m_pLSOwner;
 
+	public unsafe LSMessageFilter(TLSOwner* pLSOwner, SELVONOR.GUIDlgCryptAby aOwner, TLSStringList* pDropStringList)
+	{
+		m_pLSOwner = pLSOwner;
+		if (m_pLSOwner != null)
+			Module1.sls(m_pLSOwner);
+		FOwner = aOwner;
+		m_pDropStringList = pDropStringList;
+	}
+
+	public virtual bool PreFilterMessage(ref Message m)
+	{
+		if (m.Msg == 2035)
+		{
+			FOwner.DoShowNormal();
+			return true;
+		}
+		return false;
+	}
+
 	private unsafe void ReleaseNativeResources()
 	{
 
