@@ -34,15 +34,14 @@ namespace SELVONOR
 
         public virtual bool PreFilterMessage(ref Message m)
         {
-            bool flag = false;
+            bool handled = false;
             if (m.Msg == 2035)
             {
                 // Returning true consumes message 2035 so it is not dispatched further.
-                flag = true;
+                handled = true;
                 FOwner.DoShowNormal();
             }
-            bool result = flag;
-            return result;
+            return handled;
         }
 
         protected virtual void Dispose(bool disposing)
