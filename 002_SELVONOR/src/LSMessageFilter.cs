@@ -1,12 +1,7 @@
 using System;
-using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 using System.Runtime.InteropServices;
-
-#pragma warning disable 168
-#pragma warning disable 618
-
 
 public class LSMessageFilter : IMessageFilter, IDisposable
 {
