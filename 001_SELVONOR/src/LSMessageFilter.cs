@@ -30,7 +30,7 @@ public partial class LSMessageFilter : System.Windows.Forms.IMessageFilter, Syst
       m_pLSOwner = null;
     }
   }
-  protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
+  protected virtual void Dispose(bool disposing) {
     // Native objects are freed only when disposing is true.
     if (disposing) {
       ReleaseNative();

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using System.Runtime.InteropServices;
-
 public class LSMessageFilter : IMessageFilter, IDisposable
 {
 	private SELVONOR.GUIDlgCryptAby FOwner;
@@ -46,7 +44,7 @@ public class LSMessageFilter : IMessageFilter, IDisposable
 
 	}
 
-	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected virtual void Dispose(bool disposing)
 	{
 		if (disposing)
 		{
